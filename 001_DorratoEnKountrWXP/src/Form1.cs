@@ -829,8 +829,9 @@ namespace Dorrato.EnKountr.WXP
 		}
 
 		/// <summary>
-		/// Removes an entry when either its Facebook or its Flickr id matches. The image lists are
-		/// trimmed at the same index as the item.
+		/// Removes the entry matched by ID.Same, as HandleNewUser matches. The image lists are
+		/// trimmed at the same index as the item. The chat id and the displayedUserList key come
+		/// from the entry's DisplayedUser, since the key may be the ID the other device announced.
 		/// </summary>
 		public void HandleDeleteUser(ID user_id)
 		{
@@ -838,16 +839,20 @@ namespace Dorrato.EnKountr.WXP
 
 				DisplayedUser d_user = (DisplayedUser)userListView.Items[i].Tag;
 
-				if(d_user.id.facebook_id == user_id.facebook_id
-				   || d_user.id.flickr_id == user_id.flickr_id) {
+				if(ID.Same(d_user.id, user_id)) {
 
 					userListView.Items.Remove(userListView.Items[i]);
 					userListView.LargeImageList.Images.RemoveAt(i);
 					userListView.SmallImageList.Images.RemoveAt(i);
 
-					string chat_id = displayedUserList[user_id].chat_id;
+					string chat_id = d_user.chat_id;
 
-					displayedUserList.Remove(user_id);
+					foreach(KeyValuePair<ID, DisplayedUser> entry in displayedUserList) {
+						if(entry.Value == d_user) {
+							displayedUserList.Remove(entry.Key);
+							break;
+						}
+					}
 
 
 					// An open chat stays but is disabled, and the offline notice is queued on the

@@ -1,0 +1,22 @@
+#!/bin/bash
+# Starts the program with its services and the stand-ins' sample data, on the current X display
+# or, when there is none, on an Xvfb display :99.
+set -e
+cd "$(dirname "$0")/.."
+bash scripts/install.sh
+bash scripts/services.sh
+dotnet build 001_DorratoEnKountrWXP/DorratoEnKountrWXP.csproj -nologo -v q
+dotnet build stubs/WiFiManLib/WiFiManLib.csproj -nologo -v q
+# The program runs from run/: its build, with the WiFi stand-in in place of 003's interop.
+mkdir -p run
+cp -r 001_DorratoEnKountrWXP/bin/Debug/net48/. run/
+cp stubs/WiFiManLib/bin/Debug/net48/Interop.WiFiManLib.dll run/
+export WIFIMAN_HOTSPOTS=${WIFIMAN_HOTSPOTS:-$PWD/stubs/hotspots.txt}
+export BLUETOOTH_DEVICES=${BLUETOOTH_DEVICES:-$PWD/stubs/bt_devices.txt}
+export FLICKR_PEOPLE=${FLICKR_PEOPLE:-$PWD/stubs/flickr_people.txt}
+export FACEBOOK_PEOPLE=${FACEBOOK_PEOPLE:-$PWD/stubs/facebook_people.txt}
+if [ -z "$DISPLAY" ]; then
+  export DISPLAY=:99
+  pgrep -f "Xvfb :99" >/dev/null || { nohup Xvfb :99 -screen 0 1280x1024x24 >/tmp/xvfb.log 2>&1 & sleep 1; }
+fi
+exec mono run/DorratoEnKountrWXP.exe

@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Dorrato.EnKountr.Common;
+using Dorrato.EnKountr.WXP;
+using Xunit;
+
+namespace Dorrato.EnKountr.Tests
+{
+	/// <summary>
+	/// The WiFi and Bluetooth searches, started as Form1 starts them, against the stand-ins, the
+	/// MariaDB and the picture server of scripts/services.sh. This user is alice; the others are
+	/// bob and dave, both Facebook only, whose sightings the test writes through DataMatch.
+	/// Device addresses are new on each run.
+	/// </summary>
+	public class DeviceTests : IDisposable
+	{
+		static readonly string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
+		static readonly Random rnd = new Random();
+
+		readonly string dir = Path.Combine(Path.GetTempPath(), "devicetests-" + Guid.NewGuid().ToString("N"));
+		readonly DataMatch data = new DataMatch();
+		readonly ID bob = MakeID("100002"), dave = MakeID("100004");
+		Form1 form;
+
+		public DeviceTests()
+		{
+			Directory.CreateDirectory(dir);
+			Environment.SetEnvironmentVariable("FACEBOOK_PEOPLE", Path.Combine(stubs, "facebook_people.txt"));
+			Environment.SetEnvironmentVariable("WIFIMAN_HOTSPOTS", null);
+			Environment.SetEnvironmentVariable("BLUETOOTH_DEVICES", null);
+
+			// Sightings count for the config row's obsolete interval.
+			data.GetConfigData("v2.1.0.0");
+			foreach(ID id in new[] { bob, dave }) {
+				string alias = "", chat_id = "";
+				int seen = 0;
+				if(!data.GetUserInfo(id.facebook_id, null, ref alias, ref chat_id, ref seen))
+					data.UpdateUserInfo(id.facebook_id, "", "", "");
+				data.UpdateDiscoverable(id.facebook_id, "", 1);
+			}
+		}
+
+		static ID MakeID(string facebook_id)
+		{
+			ID id = new ID();
+			id.facebook_id = facebook_id;
+			return id;
+		}
+
+		/// <summary>
+		/// A new address as the devices report it, e.g. "1A2B3C4D5E6F"; each byte has two digits.
+		/// </summary>
+		static string NewMac()
+		{
+			string mac = "";
+			for(int i = 0; i < 6; i++)
+				mac += rnd.Next(0x10, 0x100).ToString("X2");
+			return mac;
+		}
+
+		/// <summary>
+		/// The same address as written in the stand-ins' files, e.g. "1A:2B:3C:4D:5E:6F".
+		/// </summary>
+		static string Colons(string mac)
+		{
+			return string.Join(":", Enumerable.Range(0, 6).Select(i => mac.Substring(2 * i, 2)));
+		}
+
+		string WriteFile(string variable, params string[] lines)
+		{
+			string file = Path.Combine(dir, variable + ".txt");
+			File.WriteAllLines(file, lines);
+			Environment.SetEnvironmentVariable(variable, file);
+			return file;
+		}
+
+		object Field(string name)
+		{
+			return typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+		}
+
+		void SetField(string name, object value)
+		{
+			typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
+		}
+
+		void Call(string method)
+		{
+			typeof(Form1).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+		}
+
+		/// <summary>
+		/// Runs the window's messages, so the searches' BeginInvoke calls arrive, until done or timeout.
+		/// </summary>
+		static bool Pump(Func<bool> done, int seconds)
+		{
+			DateTime end = DateTime.Now.AddSeconds(seconds);
+			while(!done() && DateTime.Now < end) {
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			return done();
+		}
+
+		/// <summary>
+		/// Form1 signed in to Facebook as alice, searching with the devices whose files are set.
+		/// Rounds come about every second; a user not seen for 12 s is dropped.
+		/// </summary>
+		void StartSearching()
+		{
+			form = new Form1();
+			IntPtr h = form.Handle;
+			form.config = new Config();
+			form.config.update_interval = 1;
+			form.config.obsolete_interval = 12;
+			SetField("splash", new Splash());
+			SetField("data", data);
+
+			FacebookConnector fb = new FacebookConnector();
+			using(System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer()) {
+				answer.Interval = 200;
+				answer.Tick += (s, e) => {
+					foreach(LoginForm login in Application.OpenForms.OfType<LoginForm>().Where(f => f.Visible).ToList()) {
+						login.emailTextBox.Text = "alice@example.org";
+						login.DialogResult = DialogResult.OK;
+					}
+				};
+				answer.Start();
+				Assert.True(fb.Login(null));
+			}
+			SetField("fb_conn", fb);
+			((Status)Field("status")).facebook_connected = true;
+
+			Call("StartBluetooth");
+			Call("StartWiFi");
+			Call("StartDiscover");
+		}
+
+		List<string> Located()
+		{
+			return form.userListView.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
+		}
+
+		public void Dispose()
+		{
+			if(form != null) {
+				Call("StopDiscover");
+				Pump(() => !form.discovering && (bool)Field("pb_exited"), 30);
+				// Mono leaves the tray icon out of the form's container; left to its finalizer,
+				// it would touch the closed display.
+				((NotifyIcon)Field("trayIcon")).Dispose();
+				form.Dispose();
+			}
+			Directory.Delete(dir, true);
+		}
+
+		[Fact]
+		public void WiFi_SharedHotspot_AnnouncesOnlyUserWhoSawIt()
+		{
+			string shared = NewMac(), elsewhere = NewMac();
+			WriteFile("WIFIMAN_HOTSPOTS", Colons(shared) + ",Cafe Corner,1,80");
+			data.RegisterMacID(shared, bob, DATAMATCH_TYPE.TYPE_WIFI);
+			data.RegisterMacID(elsewhere, dave, DATAMATCH_TYPE.TYPE_WIFI);
+
+			StartSearching();
+			ListView wifiList = (ListView)Field("wifiListView");
+			Assert.True(Pump(() => Located().Contains("Bob Baker") && wifiList.Items.Count == 1, 30));
+
+			Assert.DoesNotContain("Dave Dunn", Located());
+			Assert.Equal(new[] { shared, "Cafe Corner", "Infrastructure", "80%" },
+			             wifiList.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+			// No Bluetooth file: no radio, so Bluetooth is switched off for good.
+			Assert.False(((ToolStripMenuItem)Field("enableBluetoothToolStripMenuItem")).Enabled);
+		}
+
+		[Fact]
+		public void WiFi_HotspotGone_StaleUserRemovedOtherStays()
+		{
+			string bobs = NewMac(), daves = NewMac();
+			string file = WriteFile("WIFIMAN_HOTSPOTS", Colons(bobs) + ",Cafe Corner,1,80", Colons(daves) + ",Bus Stop,1,40");
+			data.RegisterMacID(bobs, bob, DATAMATCH_TYPE.TYPE_WIFI);
+			data.RegisterMacID(daves, dave, DATAMATCH_TYPE.TYPE_WIFI);
+
+			StartSearching();
+			Assert.True(Pump(() => Located().Count == 2, 30));
+
+			// Dave's hotspot leaves the range: after the obsolete interval he goes, Bob stays.
+			File.WriteAllLines(file, new[] { Colons(bobs) + ",Cafe Corner,1,80" });
+			Assert.True(Pump(() => !Located().Contains("Dave Dunn"), 40));
+			Pump(() => false, 2);
+			Assert.Equal(new[] { "Bob Baker" }, Located());
+		}
+
+		[Fact]
+		public void Bluetooth_SharedDevice_AnnouncesOtherUser()
+		{
+			string shared = NewMac();
+			WriteFile("BLUETOOTH_DEVICES", Colons(shared) + ",Nokia 6230,5A0204");
+			data.RegisterMacID(shared, bob, DATAMATCH_TYPE.TYPE_BT);
+
+			StartSearching();
+			ListView btList = (ListView)Field("btListView");
+			Assert.True(Pump(() => Located().Contains("Bob Baker") && btList.Items.Count == 1, 30));
+
+			Assert.Equal(new[] { shared, "Nokia 6230", "Phone" },
+			             btList.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+		}
+	}
+}
