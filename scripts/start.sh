@@ -1,6 +1,6 @@
 #!/bin/bash
 # Starts the program with its services and the stand-ins' sample data, on the current X display
-# or, when there is none, on an Xvfb display :99.
+# or, when there is none, on an Xvfb display :77.
 set -e
 cd "$(dirname "$0")/.."
 bash scripts/install.sh
@@ -16,7 +16,7 @@ export BLUETOOTH_DEVICES=${BLUETOOTH_DEVICES:-$PWD/stubs/bt_devices.txt}
 export FLICKR_PEOPLE=${FLICKR_PEOPLE:-$PWD/stubs/flickr_people.txt}
 export FACEBOOK_PEOPLE=${FACEBOOK_PEOPLE:-$PWD/stubs/facebook_people.txt}
 if [ -z "$DISPLAY" ]; then
-  export DISPLAY=:99
-  pgrep -f "Xvfb :99" >/dev/null || { nohup Xvfb :99 -screen 0 1280x1024x24 >/tmp/xvfb.log 2>&1 & sleep 1; }
+  export DISPLAY=:77
+  [ -e /tmp/.X11-unix/X77 ] || { nohup Xvfb :77 -screen 0 1280x1024x24 >/tmp/xvfb.log 2>&1 & sleep 2; }
 fi
 exec mono run/DorratoEnKountrWXP.exe

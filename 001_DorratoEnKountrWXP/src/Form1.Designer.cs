@@ -813,6 +813,7 @@ namespace Dorrato.EnKountr.WXP
 			this.userListView.UseCompatibleStateImageBehavior = false;
 			this.userListView.View = System.Windows.Forms.View.Details;
 			this.userListView.MouseUp += new System.Windows.Forms.MouseEventHandler(this.listView1_MouseClick);
+			this.userListView.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
 			// 
 			// btTabPage
 			// 
