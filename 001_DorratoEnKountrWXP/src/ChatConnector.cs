@@ -33,21 +33,21 @@ namespace Dorrato.EnKountr.WXP {
 		public bool Login(string name, string password, string server) {
 			try {
 				Open(server);
-				ReadStanza(); // features
+				ReadStanza(reader); // features
 
 				string auth = Convert.ToBase64String(Encoding.UTF8.GetBytes("\0" + name + "\0" + password));
 				Send("<auth xmlns='urn:ietf:params:xml:ns:xmpp-sasl' mechanism='PLAIN'>" + auth + "</auth>");
-				if (ReadStanza().LocalName != "success") {
+				if (ReadStanza(reader).LocalName != "success") {
 					Close();
 					return false;
 				}
 
 				// After SASL the stream starts over; the server picks the resource.
 				StartStream();
-				XmlElement features = ReadStanza();
+				XmlElement features = ReadStanza(reader);
 
 				Send("<iq type='set' id='bind'><bind xmlns='urn:ietf:params:xml:ns:xmpp-bind'/></iq>");
-				if (ReadStanza().GetAttribute("type") != "result") {
+				if (ReadStanza(reader).GetAttribute("type") != "result") {
 					Close();
 					return false;
 				}
@@ -56,14 +56,15 @@ namespace Dorrato.EnKountr.WXP {
 				XmlElement session = features["session", "urn:ietf:params:xml:ns:xmpp-session"];
 				if (session != null && session["optional", "urn:ietf:params:xml:ns:xmpp-session"] == null) {
 					Send("<iq type='set' id='session'><session xmlns='urn:ietf:params:xml:ns:xmpp-session'/></iq>");
-					ReadStanza();
+					ReadStanza(reader);
 				}
 
 				Send("<presence/>");
 
-				Thread t = new Thread(new ThreadStart(ReaderThread));
+				// The thread keeps this stream's reader, as a later Login or RegisterUser makes a new one.
+				Thread t = new Thread(new ParameterizedThreadStart(ReaderThread));
 				t.IsBackground = true;
-				t.Start();
+				t.Start(reader);
 				return true;
 			} catch (Exception) {
 				Close();
@@ -78,12 +79,12 @@ namespace Dorrato.EnKountr.WXP {
 		public bool RegisterUser(string name, string password, string server) {
 			try {
 				Open(server);
-				ReadStanza(); // features
+				ReadStanza(reader); // features
 
 				Send("<iq type='set' id='reg'><query xmlns='jabber:iq:register'><username>" +
 					 SecurityElement.Escape(name) + "</username><password>" +
 					 SecurityElement.Escape(password) + "</password></query></iq>");
-				bool registered = ReadStanza().GetAttribute("type") == "result";
+				bool registered = ReadStanza(reader).GetAttribute("type") == "result";
 
 				Send("</stream:stream>");
 				Close();
@@ -148,7 +149,7 @@ namespace Dorrato.EnKountr.WXP {
 		/// Returns the next complete child of the stream root, or null when the stream ends.
 		/// The reader stops on the stanza's last node and does not wait for more data.
 		/// </summary>
-		private XmlElement ReadStanza() {
+		private static XmlElement ReadStanza(XmlReader reader) {
 			do {
 				if (!reader.Read())
 					return null;
@@ -162,10 +163,10 @@ namespace Dorrato.EnKountr.WXP {
 		/// <summary>
 		/// Hands each chat message body to the window's thread until the stream ends.
 		/// </summary>
-		private void ReaderThread() {
+		private void ReaderThread(object stream_reader) {
 			try {
 				XmlElement stanza;
-				while ((stanza = ReadStanza()) != null) {
+				while ((stanza = ReadStanza((XmlReader) stream_reader)) != null) {
 					XmlElement body = stanza["body"];
 					if (stanza.LocalName == "message" && body != null && stanza.GetAttribute("type") != "error") {
 						string from = stanza.GetAttribute("from").Split('/')[0];
