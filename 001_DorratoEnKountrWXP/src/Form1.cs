@@ -829,8 +829,9 @@ namespace Dorrato.EnKountr.WXP
 		}
 
 		/// <summary>
-		/// Removes the entry matched by ID.Same, as HandleNewUser matches. The image lists are
-		/// trimmed at the same index as the item. The chat id and the displayedUserList key come
+		/// Removes the entry matched by ID.Same, as HandleNewUser matches. The list is sorted by
+		/// name, so the image lists are trimmed at the item's image index and the later pictures'
+		/// indexes move down by one. The chat id and the displayedUserList key come
 		/// from the entry's DisplayedUser, since the key may be the ID the other device announced.
 		/// </summary>
 		public void HandleDeleteUser(ID user_id)
@@ -841,9 +842,14 @@ namespace Dorrato.EnKountr.WXP
 
 				if(ID.Same(d_user.id, user_id)) {
 
+					int image = userListView.Items[i].ImageIndex;
+					foreach(ListViewItem item in userListView.Items)
+						if(item.ImageIndex > image)
+							item.ImageIndex--;
+
 					userListView.Items.Remove(userListView.Items[i]);
-					userListView.LargeImageList.Images.RemoveAt(i);
-					userListView.SmallImageList.Images.RemoveAt(i);
+					userListView.LargeImageList.Images.RemoveAt(image);
+					userListView.SmallImageList.Images.RemoveAt(image);
 
 					string chat_id = d_user.chat_id;
 

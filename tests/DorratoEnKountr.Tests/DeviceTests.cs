@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Dorrato.EnKountr.Common;
 using Dorrato.EnKountr.WXP;
@@ -19,18 +19,16 @@ namespace Dorrato.EnKountr.Tests
 	/// </summary>
 	public class DeviceTests : IDisposable
 	{
-		static readonly string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
 		static readonly Random rnd = new Random();
 
+		readonly AppHarness app = new AppHarness();
 		readonly string dir = Path.Combine(Path.GetTempPath(), "devicetests-" + Guid.NewGuid().ToString("N"));
 		readonly DataMatch data = new DataMatch();
 		readonly ID bob = MakeID("100002"), dave = MakeID("100004");
-		Form1 form;
 
 		public DeviceTests()
 		{
 			Directory.CreateDirectory(dir);
-			Environment.SetEnvironmentVariable("FACEBOOK_PEOPLE", Path.Combine(stubs, "facebook_people.txt"));
 			Environment.SetEnvironmentVariable("WIFIMAN_HOTSPOTS", null);
 			Environment.SetEnvironmentVariable("BLUETOOTH_DEVICES", null);
 
@@ -79,86 +77,41 @@ namespace Dorrato.EnKountr.Tests
 			return file;
 		}
 
-		object Field(string name)
-		{
-			return typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-		}
-
-		void SetField(string name, object value)
-		{
-			typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
-		}
-
-		void Call(string method)
-		{
-			typeof(Form1).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-		}
-
-		/// <summary>
-		/// Runs the window's messages, so the searches' BeginInvoke calls arrive, until done or timeout.
-		/// </summary>
-		static bool Pump(Func<bool> done, int seconds)
-		{
-			DateTime end = DateTime.Now.AddSeconds(seconds);
-			while(!done() && DateTime.Now < end) {
-				Application.DoEvents();
-				Thread.Sleep(50);
-			}
-			return done();
-		}
-
 		/// <summary>
 		/// Form1 signed in to Facebook as alice, searching with the devices whose files are set.
 		/// Rounds come about every second; a user not seen for 12 s is dropped.
 		/// </summary>
 		void StartSearching()
 		{
-			form = new Form1();
-			IntPtr h = form.Handle;
-			form.config = new Config();
-			form.config.update_interval = 1;
-			form.config.obsolete_interval = 12;
-			SetField("splash", new Splash());
-			SetField("data", data);
+			app.form = new Form1();
+			IntPtr h = app.form.Handle;
+			app.form.config = new Config();
+			app.form.config.update_interval = 1;
+			app.form.config.obsolete_interval = 12;
+			app.SetField("splash", new Splash());
+			app.SetField("data", data);
 
 			FacebookConnector fb = new FacebookConnector();
-			using(System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer()) {
-				answer.Interval = 200;
-				answer.Tick += (s, e) => {
-					foreach(LoginForm login in Application.OpenForms.OfType<LoginForm>().Where(f => f.Visible).ToList()) {
-						login.emailTextBox.Text = "alice@example.org";
-						login.DialogResult = DialogResult.OK;
-					}
-				};
-				answer.Start();
-				Assert.True(fb.Login(null));
-			}
-			SetField("fb_conn", fb);
-			((Status)Field("status")).facebook_connected = true;
+			app.Answer("alice@example.org");
+			Assert.True(fb.Login(null));
+			app.SetField("fb_conn", fb);
+			((Status)app.Field("status")).facebook_connected = true;
 
-			Call("StartBluetooth");
-			Call("StartWiFi");
-			Call("StartDiscover");
+			app.Call("StartBluetooth");
+			app.Call("StartWiFi");
+			app.Call("StartDiscover");
 		}
 
 		List<string> Located()
 		{
-			return form.userListView.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
+			return app.form.userListView.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
 		}
 
 		public void Dispose()
 		{
-			if(form != null) {
-				Call("StopDiscover");
-				Pump(() => !form.discovering && (bool)Field("pb_exited"), 30);
-				// Mono leaves the tray icon out of the form's container; left to its finalizer,
-				// it would touch the closed display.
-				((NotifyIcon)Field("trayIcon")).Dispose();
-				form.Dispose();
-			}
+			app.Dispose();
 			Directory.Delete(dir, true);
 		}
-
 		[Fact]
 		public void WiFi_SharedHotspot_AnnouncesOnlyUserWhoSawIt()
 		{
@@ -168,32 +121,46 @@ namespace Dorrato.EnKountr.Tests
 			data.RegisterMacID(elsewhere, dave, DATAMATCH_TYPE.TYPE_WIFI);
 
 			StartSearching();
-			ListView wifiList = (ListView)Field("wifiListView");
-			Assert.True(Pump(() => Located().Contains("Bob Baker") && wifiList.Items.Count == 1, 30));
+			ListView wifiList = (ListView)app.Field("wifiListView");
+			Assert.True(AppHarness.Pump(() => Located().Contains("Bob Baker") && wifiList.Items.Count == 1, 30));
 
 			Assert.DoesNotContain("Dave Dunn", Located());
 			Assert.Equal(new[] { shared, "Cafe Corner", "Infrastructure", "80%" },
 			             wifiList.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
 			// No Bluetooth file: no radio, so Bluetooth is switched off for good.
-			Assert.False(((ToolStripMenuItem)Field("enableBluetoothToolStripMenuItem")).Enabled);
+			Assert.False(((ToolStripMenuItem)app.Field("enableBluetoothToolStripMenuItem")).Enabled);
+
+			// A double-click on Bob, and a click on the balloon that announced him, show his profile.
+			IntPtr h = app.form.userListView.Handle;
+			app.form.userListView.Items[0].Selected = true;
+			typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+			               .Invoke(app.form.userListView, new object[] { EventArgs.Empty });
+			typeof(Form1).GetMethod("trayIcon_BalloonTipClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+			             .Invoke(app.form, new object[] { null, EventArgs.Empty });
+			Assert.Equal(2, Application.OpenForms.OfType<ProfileForm>().Count(f => f.Text == "Bob Baker"));
 		}
 
 		[Fact]
 		public void WiFi_HotspotGone_StaleUserRemovedOtherStays()
 		{
 			string bobs = NewMac(), daves = NewMac();
-			string file = WriteFile("WIFIMAN_HOTSPOTS", Colons(bobs) + ",Cafe Corner,1,80", Colons(daves) + ",Bus Stop,1,40");
+			// Dave is announced first, so his picture comes first though the list shows Bob first.
+			string file = WriteFile("WIFIMAN_HOTSPOTS", Colons(daves) + ",Bus Stop,1,40", Colons(bobs) + ",Cafe Corner,1,80");
 			data.RegisterMacID(bobs, bob, DATAMATCH_TYPE.TYPE_WIFI);
 			data.RegisterMacID(daves, dave, DATAMATCH_TYPE.TYPE_WIFI);
 
 			StartSearching();
-			Assert.True(Pump(() => Located().Count == 2, 30));
+			Assert.True(AppHarness.Pump(() => Located().Count == 2, 30));
 
 			// Dave's hotspot leaves the range: after the obsolete interval he goes, Bob stays.
 			File.WriteAllLines(file, new[] { Colons(bobs) + ",Cafe Corner,1,80" });
-			Assert.True(Pump(() => !Located().Contains("Dave Dunn"), 40));
-			Pump(() => false, 2);
+			Assert.True(AppHarness.Pump(() => !Located().Contains("Dave Dunn"), 40));
+			AppHarness.Pump(() => false, 2);
 			Assert.Equal(new[] { "Bob Baker" }, Located());
+			// Bob keeps his own picture (blue-grey), not Dave's (grey).
+			ListView list = app.form.userListView;
+			Color c = ((Bitmap)list.LargeImageList.Images[list.Items[0].ImageIndex]).GetPixel(50, 50);
+			Assert.True(c.B > c.R + 15);
 		}
 
 		[Fact]
@@ -204,8 +171,8 @@ namespace Dorrato.EnKountr.Tests
 			data.RegisterMacID(shared, bob, DATAMATCH_TYPE.TYPE_BT);
 
 			StartSearching();
-			ListView btList = (ListView)Field("btListView");
-			Assert.True(Pump(() => Located().Contains("Bob Baker") && btList.Items.Count == 1, 30));
+			ListView btList = (ListView)app.Field("btListView");
+			Assert.True(AppHarness.Pump(() => Located().Contains("Bob Baker") && btList.Items.Count == 1, 30));
 
 			Assert.Equal(new[] { shared, "Nokia 6230", "Phone" },
 			             btList.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
