@@ -1,6 +1,6 @@
 #!/bin/bash
 # Starts the program with its services and the stand-ins' sample data, on the current X display
-# or, when there is none, on an Xvfb display :77.
+# or, when there is none, on an Xvfb display :77 with a tray (trayer).
 set -e
 cd "$(dirname "$0")/.."
 bash scripts/install.sh
@@ -17,6 +17,8 @@ export FLICKR_PEOPLE=${FLICKR_PEOPLE:-$PWD/stubs/flickr_people.txt}
 export FACEBOOK_PEOPLE=${FACEBOOK_PEOPLE:-$PWD/stubs/facebook_people.txt}
 if [ -z "$DISPLAY" ]; then
   export DISPLAY=:77
-  [ -e /tmp/.X11-unix/X77 ] || { nohup Xvfb :77 -screen 0 1280x1024x24 >/tmp/xvfb.log 2>&1 & sleep 2; }
+  # With a tray on it, so the window hidden to the tray can be brought back.
+  [ -e /tmp/.X11-unix/X77 ] || { nohup Xvfb :77 -screen 0 1280x1024x24 >/tmp/xvfb.log 2>&1 & sleep 2;
+    nohup trayer --edge top --align left --widthtype pixel --width 200 --height 32 >/tmp/trayer.log 2>&1 & sleep 1; }
 fi
 exec mono run/DorratoEnKountrWXP.exe
