@@ -16,6 +16,9 @@ namespace Dorrato.EnKountr.WXP
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+				// Mono's NotifyIcon does not join the container; left to its finalizer, it would
+				// touch the closed display as the program ends.
+				trayIcon.Dispose();
 			}
 			base.Dispose(disposing);
 		}

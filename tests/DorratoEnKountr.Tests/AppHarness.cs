@@ -152,9 +152,6 @@ namespace Dorrato.EnKountr.Tests
 					Call("StopDiscover");
 					Pump(Ended, 30);
 				}
-				// Mono leaves the tray icon out of the form's container; left to its finalizer,
-				// it would touch the closed display.
-				((NotifyIcon)Field("trayIcon")).Dispose();
 				form.Dispose();
 			}
 			if(timer != null)
