@@ -1,8 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
-using System.Linq;
-using System.Windows.Forms;
 using Dorrato.EnKountr.Common;
 using Dorrato.EnKountr.WXP;
 using Xunit;
@@ -10,66 +6,12 @@ using Xunit;
 namespace Dorrato.EnKountr.Tests
 {
 	/// <summary>
-	/// Runs the connectors against the sample people files in stubs/. Pictures come from the
-	/// picture server on localhost:8089, started by the test script.
+	/// Runs the connectors against the sample people files in stubs/, which AppHarness names and
+	/// whose dialogs it answers. Pictures come from the picture server on localhost:8089, started
+	/// by the test script.
 	/// </summary>
 	public class ConnectorTests
 	{
-		static readonly string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
-
-		public ConnectorTests()
-		{
-			Environment.SetEnvironmentVariable("FLICKR_PEOPLE", Path.Combine(stubs, "flickr_people.txt"));
-			Environment.SetEnvironmentVariable("FACEBOOK_PEOPLE", Path.Combine(stubs, "facebook_people.txt"));
-		}
-
-		/// <summary>
-		/// Answers the modal dialogs opened on the test's thread, from a timer that ticks inside their
-		/// loops. Each sign-in dialog takes the next reply (the e-mail for LoginForm; LoginWeb is just
-		/// OK) and is cancelled when none is left; any other box is recorded and closed with OK.
-		/// </summary>
-		class Answers : IDisposable
-		{
-			readonly Queue<string> replies;
-			readonly Timer timer = new Timer();
-			public readonly List<string> seen = new List<string>();
-
-			public Answers(params string[] replies)
-			{
-				this.replies = new Queue<string>(replies);
-				timer.Interval = 300;
-				timer.Tick += Tick;
-				timer.Start();
-			}
-
-			void Tick(object sender, EventArgs e)
-			{
-				Form box = null;
-				foreach(Form f in Application.OpenForms.Cast<Form>().ToList())
-					if(f.Visible && !f.InvokeRequired && (f is LoginForm || f is LoginWeb || f is ErrorBox || f.GetType().Name.Contains("MessageBox")))
-						box = f;
-				if(box == null)
-					return;
-
-				seen.Add(box.GetType().Name);
-				if(box is LoginForm || box is LoginWeb) {
-					if(replies.Count == 0) {
-						box.DialogResult = DialogResult.Cancel;
-						return;
-					}
-					string reply = replies.Dequeue();
-					if(box is LoginForm)
-						((LoginForm)box).emailTextBox.Text = reply;
-				}
-				box.DialogResult = DialogResult.OK;
-			}
-
-			public void Dispose()
-			{
-				timer.Dispose();
-			}
-		}
-
 		static DiscoveredUser Located(string facebook_id, string flickr_id)
 		{
 			DiscoveredUser user = new DiscoveredUser();
@@ -86,8 +28,10 @@ namespace Dorrato.EnKountr.Tests
 		public void Flickr_Login2_SignsInGrantedAccount_ContactsAreFriends()
 		{
 			FlickrConnector fk = new FlickrConnector();
-			using(Answers answers = new Answers("OK"))
+			using(AppHarness app = new AppHarness()) {
+				app.Answer("OK");
 				Assert.True(fk.Login2(null));
+			}
 
 			Assert.Equal("10000001@N01", fk.GetMyInfo().user_id);
 			Assert.Equal("Alice Archer", fk.GetMyInfo().last_name);
@@ -110,9 +54,10 @@ namespace Dorrato.EnKountr.Tests
 		public void Facebook_Login_UnknownAddress_ShowsErrorAndAsksAgain()
 		{
 			FacebookConnector fb = new FacebookConnector();
-			using(Answers answers = new Answers("nobody@example.org", "bob@example.org")) {
+			using(AppHarness app = new AppHarness()) {
+				app.Answer("nobody@example.org", "bob@example.org");
 				Assert.True(fb.Login(null));
-				Assert.Equal(new[] { "LoginForm", "MessageBoxForm", "LoginForm" }, answers.seen);
+				Assert.Equal(new[] { "LoginForm", "MessageBoxForm", "LoginForm" }, app.seen);
 			}
 
 			Assert.Equal("100002", fb.GetMyInfo().user_id);
@@ -125,8 +70,10 @@ namespace Dorrato.EnKountr.Tests
 		public void Facebook_Login_Cancel_ReturnsFalse()
 		{
 			FacebookConnector fb = new FacebookConnector();
-			using(Answers answers = new Answers())
+			using(AppHarness app = new AppHarness()) {
+				app.Answer();
 				Assert.False(fb.Login(null));
+			}
 			Assert.Equal("", fb.GetMyInfo().user_id);
 		}
 
@@ -134,8 +81,10 @@ namespace Dorrato.EnKountr.Tests
 		public void Facebook_GetDisplayedUser_FriendStrangerUnknown()
 		{
 			FacebookConnector fb = new FacebookConnector();
-			using(Answers answers = new Answers("alice@example.org"))
+			using(AppHarness app = new AppHarness()) {
+				app.Answer("alice@example.org");
 				Assert.True(fb.Login(null));
+			}
 
 			DisplayedUser friend = fb.GetDisplayedUser(Located("100002", ""), "Hello", "100002@localhost", 1);
 			Assert.Equal("Bob Baker", friend.name);
