@@ -83,9 +83,11 @@ namespace Dorrato.EnKountr.WXP {
           continue;
         }
 
+        dlgLogin.Dispose();
         return true;
       }
 
+      dlgLogin.Dispose();
       return false;
     }
 

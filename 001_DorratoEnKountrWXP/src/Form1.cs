@@ -173,12 +173,16 @@ namespace Dorrato.EnKountr.WXP
 
 			// If this fails, the form has already been disposed, so loading stops here.
 			ret = GetConfigData();
-			if(!ret)
+			if(!ret) {
+				StopSplash();
 				return;
+			}
 
 			ret = ConnectSocialNetworks();
-			if(!ret)
+			if(!ret) {
+				StopSplash();
 				return;
+			}
 
 			UpdateUserInfo();
 
@@ -850,6 +854,8 @@ namespace Dorrato.EnKountr.WXP
 					userListView.Items.Remove(userListView.Items[i]);
 					userListView.LargeImageList.Images.RemoveAt(image);
 					userListView.SmallImageList.Images.RemoveAt(image);
+					// The next entry has moved into this row, so it is looked at next.
+					i--;
 
 					string chat_id = d_user.chat_id;
 
@@ -1434,6 +1440,8 @@ namespace Dorrato.EnKountr.WXP
 		private void Form1_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			ExitProgram();
+			// While searching, the window stays until the workers' exits dispose it.
+			e.Cancel = exiting;
 		}
 
 		private void facebookToolStripMenuItem_Click(object sender, EventArgs e)

@@ -79,17 +79,17 @@ namespace Dorrato.EnKountr.WXP {
 				ShowError(error);
 				return "";
 			} else {
-				// Each byte is written in hex with no zero padding. For example, 0x0A followed by
-				// 0x1B gives "A1B".
-				return addr[0].ToString("X") + addr[1].ToString("X") +
-					   addr[2].ToString("X") + addr[3].ToString("X") +
-					   addr[4].ToString("X") + addr[5].ToString("X");
+				// Each byte is written as two hex digits. For example, 0x0A followed by 0x1B gives
+				// "0A1B".
+				return addr[0].ToString("X2") + addr[1].ToString("X2") +
+					   addr[2].ToString("X2") + addr[3].ToString("X2") +
+					   addr[4].ToString("X2") + addr[5].ToString("X2");
 			}
 		}
 		private string GetNetworkName(int adapter_id, int network_id) {
 			// The filler string's length is passed as the buffer size, so a name can be at most
-			// that many characters.
-			string name = "xxxxxxxxxxxxxxxxxxxxxxxxxx";
+			// that many characters: 32, the longest network name.
+			string name = "xxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxx";
 			int error = wf.GetAvailableNetworkName(adapter_id, network_id, ref name, name.Length);
 
 			if (error > ERROR_OFFSET) {
@@ -175,7 +175,8 @@ namespace Dorrato.EnKountr.WXP {
 					int num_networks = wf.EnumerateAvailableNetworks(adapter_id, 1);
 					if (num_networks > ERROR_OFFSET) {
 						ShowError(num_networks);
-						return;
+						discovering = false;
+						break;
 					}
 					for (int network_id = 0; network_id < num_networks; network_id++) {
 						ProcessNetwork(adapter_id, network_id, ref user_list, ref wifi_info_list);
@@ -201,12 +202,12 @@ namespace Dorrato.EnKountr.WXP {
 				}
 			}
 
-			// stopped is set under the same lock StopDiscover takes. Invoke blocks until
-			// WiFiExited has run on the UI thread, so the thread ends only after the form has been
-			// told.
+			// stopped is set under the same lock StopDiscover takes. WiFiExited is posted without
+			// waiting, so a StopDiscover on the UI thread never waits on this lock while the
+			// thread waits on the UI thread.
 			lock (stopLock) {
 				stopped = true;
-				this.Invoke(new MethodInvoker(app_form.WiFiExited));
+				this.BeginInvoke(new MethodInvoker(app_form.WiFiExited));
 			}
 		}
 		public void StopDiscover() {

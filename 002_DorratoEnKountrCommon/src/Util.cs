@@ -66,6 +66,7 @@ namespace Dorrato.EnKountr.Common
                                 new_width, new_height),
                   new Rectangle(0, 0, orig_image.Width, orig_image.Height),
                   GraphicsUnit.Pixel);
+      g.Dispose();
 
       return resized_image;
     }
@@ -82,7 +83,8 @@ namespace Dorrato.EnKountr.Common
       Stream s = null;
 
       // There is no catch, so request and decoding errors reach the caller, while the finally
-      // still closes the stream and response.
+      // still closes the stream and response. The bitmap keeps its own copy of the data, since
+      // it needs its stream open for its whole life.
       try
       {
         wreq = (HttpWebRequest)WebRequest.Create(url);
@@ -92,7 +94,11 @@ namespace Dorrato.EnKountr.Common
         wresp = (HttpWebResponse)wreq.GetResponse();
 
         if ((s = wresp.GetResponseStream()) != null)
-          return new Bitmap(s);
+        {
+          MemoryStream copy = new MemoryStream();
+          s.CopyTo(copy);
+          return new Bitmap(copy);
+        }
       }
       finally
       {

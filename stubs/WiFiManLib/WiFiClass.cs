@@ -3,7 +3,9 @@
 //   address bytes in hex, name, type (1 Infrastructure, 2 Independent, 3 Any), signal %
 //   e.g. 00:1A:2B:3C:4D:5E,Cafe Corner,1,80
 // The file is read again on each EnumerateAvailableNetworks; blank lines and lines starting with
-// '#' are skipped. No file (variable unset or file missing) means no adapter.
+// '#' are skipped; any other line without these four fields fails the scan with an error code, as
+// the component's calls fail (codes above 0x70000000). No file (variable unset or file missing)
+// means no adapter.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -12,6 +14,8 @@ namespace WiFiManLib
 {
     public class WiFiClass
     {
+        private const int SCAN_FAILED = 0x70000001;
+
         private List<string[]> networks = new List<string[]>();
 
         private static string FileName()
@@ -42,6 +46,7 @@ namespace WiFiManLib
             {
                 if (line.Trim() == "" || line.Trim().StartsWith("#")) continue;
                 string[] fields = line.Split(',');
+                if (fields.Length < 4) return SCAN_FAILED;
                 for (int i = 0; i < fields.Length; i++) fields[i] = fields[i].Trim();
                 networks.Add(fields);
             }

@@ -237,14 +237,22 @@ namespace Dorrato.EnKountr.Tests
 			Assert.True(AppHarness.Pump(() => app.form.IsDisposed, 30));
 		}
 
-		[Fact]
-		public void Exit_WhileSearching_LogsOffAndDisposesOnlyAfterSearchingEnded()
+		/// <summary>
+		/// File > Exit, or closing the window.
+		/// </summary>
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void Exit_WhileSearching_LogsOffAndDisposesOnlyAfterSearchingEnded(bool menu)
 		{
 			app.Start(alice, "OK");
 			bool ended_at_dispose = false;
 			app.form.Disposed += (s, e) => ended_at_dispose = app.Ended();
 
-			app.Click("exitToolStripMenuItem");
+			if(menu)
+				app.Click("exitToolStripMenuItem");
+			else
+				app.form.Close();
 			Assert.False(app.form.IsDisposed);
 			Assert.Null(AppHarness.Get(app.Field("chat_conn"), "stream"));
 			Assert.Null(AppHarness.Get(AppHarness.Get(app.Field("fb_conn"), "facebook"), "session_uid"));

@@ -115,8 +115,9 @@ namespace Dorrato.EnKountr.Tests
 		[Fact]
 		public void WiFi_SharedHotspot_AnnouncesOnlyUserWhoSawIt()
 		{
-			string shared = NewMac(), elsewhere = NewMac();
-			WriteFile("WIFIMAN_HOTSPOTS", Colons(shared) + ",Cafe Corner,1,80");
+			// A first byte below 0x10 keeps its zero, and a 30-character name is shown whole.
+			string shared = "0" + NewMac().Substring(1), elsewhere = NewMac();
+			WriteFile("WIFIMAN_HOTSPOTS", Colons(shared) + ",Cafe Corner Free WiFi Upstairs,1,80");
 			data.RegisterMacID(shared, bob, DATAMATCH_TYPE.TYPE_WIFI);
 			data.RegisterMacID(elsewhere, dave, DATAMATCH_TYPE.TYPE_WIFI);
 
@@ -125,7 +126,7 @@ namespace Dorrato.EnKountr.Tests
 			Assert.True(AppHarness.Pump(() => Located().Contains("Bob Baker") && wifiList.Items.Count == 1, 30));
 
 			Assert.DoesNotContain("Dave Dunn", Located());
-			Assert.Equal(new[] { shared, "Cafe Corner", "Infrastructure", "80%" },
+			Assert.Equal(new[] { shared, "Cafe Corner Free WiFi Upstairs", "Infrastructure", "80%" },
 			             wifiList.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
 			// No Bluetooth file: no radio, so Bluetooth is switched off for good.
 			Assert.False(((ToolStripMenuItem)app.Field("enableBluetoothToolStripMenuItem")).Enabled);
@@ -161,6 +162,26 @@ namespace Dorrato.EnKountr.Tests
 			ListView list = app.form.userListView;
 			Color c = ((Bitmap)list.LargeImageList.Images[list.Items[0].ImageIndex]).GetPixel(50, 50);
 			Assert.True(c.B > c.R + 15);
+		}
+
+		[Fact]
+		public void WiFi_ScanFails_ErrorShownSearchingEndsAndStartsAgain()
+		{
+			// A line the stand-in can't read fails the scan with an error code.
+			string file = WriteFile("WIFIMAN_HOTSPOTS", "not a hotspot");
+			StartSearching();
+
+			// The error box comes from the WiFi worker's thread and is answered there.
+			Form box = null;
+			Assert.True(AppHarness.Pump(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.InvokeRequired && f.Modal)) != null, 30));
+			box.BeginInvoke(new MethodInvoker(() => box.DialogResult = DialogResult.OK));
+			Assert.True(AppHarness.Pump(app.Ended, 30));
+			Assert.Equal("Stopped.", ((ToolStripStatusLabel)app.Field("statusLabel")).Text);
+
+			File.WriteAllLines(file, new[] { Colons(NewMac()) + ",Cafe Corner,1,80" });
+			app.Click("startSearchingToolStripButton");
+			ListView wifiList = (ListView)app.Field("wifiListView");
+			Assert.True(AppHarness.Pump(() => wifiList.Items.Count == 1, 30));
 		}
 
 		[Fact]
