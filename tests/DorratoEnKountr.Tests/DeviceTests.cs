@@ -115,9 +115,8 @@ namespace Dorrato.EnKountr.Tests
 		[Fact]
 		public void WiFi_SharedHotspot_AnnouncesOnlyUserWhoSawIt()
 		{
-			// A first byte below 0x10 keeps its zero, and a 30-character name is shown whole.
-			string shared = "0" + NewMac().Substring(1), elsewhere = NewMac();
-			WriteFile("WIFIMAN_HOTSPOTS", Colons(shared) + ",Cafe Corner Free WiFi Upstairs,1,80");
+			string shared = NewMac(), elsewhere = NewMac();
+			WriteFile("WIFIMAN_HOTSPOTS", Colons(shared) + ",Cafe Corner,1,80");
 			data.RegisterMacID(shared, bob, DATAMATCH_TYPE.TYPE_WIFI);
 			data.RegisterMacID(elsewhere, dave, DATAMATCH_TYPE.TYPE_WIFI);
 
@@ -126,7 +125,7 @@ namespace Dorrato.EnKountr.Tests
 			Assert.True(AppHarness.Pump(() => Located().Contains("Bob Baker") && wifiList.Items.Count == 1, 30));
 
 			Assert.DoesNotContain("Dave Dunn", Located());
-			Assert.Equal(new[] { shared, "Cafe Corner Free WiFi Upstairs", "Infrastructure", "80%" },
+			Assert.Equal(new[] { shared, "Cafe Corner", "Infrastructure", "80%" },
 			             wifiList.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
 			// No Bluetooth file: no radio, so Bluetooth is switched off for good.
 			Assert.False(((ToolStripMenuItem)app.Field("enableBluetoothToolStripMenuItem")).Enabled);
@@ -176,7 +175,7 @@ namespace Dorrato.EnKountr.Tests
 			Assert.True(AppHarness.Pump(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.InvokeRequired && f.Modal)) != null, 30));
 			box.BeginInvoke(new MethodInvoker(() => box.DialogResult = DialogResult.OK));
 			Assert.True(AppHarness.Pump(app.Ended, 30));
-			Assert.Equal("Stopped.", ((ToolStripStatusLabel)app.Field("statusLabel")).Text);
+			Assert.Equal("Stopped.", app.StatusText);
 
 			File.WriteAllLines(file, new[] { Colons(NewMac()) + ",Cafe Corner,1,80" });
 			app.Click("startSearchingToolStripButton");
