@@ -5,18 +5,16 @@ namespace WiFiManLib
     /// these members have no managed body and this file holds no logic of its own. The GUID must
     /// equal the native interface ID, or the cast from the COM object fails with an
     /// InvalidCastException.
+    /// Type library flags 4288 are 4096 + 128 + 64: dispatchable, non-extensible and dual.
+    /// Because the interface is dual, early-bound calls go through the vtable by declaration
+    /// order, so never reorder, insert or remove members here. Each DispId must also stay as it
+    /// is for late-bound callers.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.TypeLibType((System.Int16)4288)]
+    [System.Runtime.InteropServices.TypeLibType(4288)]
     [System.Runtime.InteropServices.Guid("9C9ABAFB-819E-4161-8A23-A512D7928686")]
     public interface IWiFi
     {
-        /// <summary>
-        /// Type library flags 4288 are 4096 + 128 + 64: dispatchable, non-extensible and dual.
-        /// Because the interface is dual, early-bound calls go through the vtable by declaration
-        /// order, so never reorder, insert or remove members here. Each DispId must also stay as it
-        /// is for late-bound callers.
-        /// </summary>
         [System.Runtime.InteropServices.DispId(1)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int EnumerateAdapters();
@@ -35,27 +33,27 @@ namespace WiFiManLib
         [System.Runtime.InteropServices.DispId(3)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int GetAdapterName([System.Runtime.InteropServices.In] int AdapterInd, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string AdapterName, [System.Runtime.InteropServices.In] int MaxCount);
+        /// <summary>
+        /// WaitTime is passed through as a plain integer, so its unit and range are set by the
+        /// native implementation.
+        /// </summary>
         [System.Runtime.InteropServices.DispId(4)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int CheckAdapterBusyStatus([System.Runtime.InteropServices.In] int AdapterInd, [System.Runtime.InteropServices.In] int WaitTime);
         /// <summary>
-        /// WaitTime is passed through as a plain integer, so its unit and range are set by the
-        /// native implementation.
+        /// After this call, indexes and handles from earlier enumeration or profile calls should
+        /// not be relied on.
         /// </summary>
         [System.Runtime.InteropServices.DispId(5)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int FreeAllResources();
         /// <summary>
-        /// After this call, indexes and handles from earlier enumeration or profile calls should
-        /// not be relied on.
+        /// Search is an integer flag, not a bool, so the native side decides which nonzero values
+        /// it accepts.
         /// </summary>
         [System.Runtime.InteropServices.DispId(6)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int EnumerateAvailableNetworks([System.Runtime.InteropServices.In] int AdapterInd, [System.Runtime.InteropServices.In] int Search);
-        /// <summary>
-        /// Search is an integer flag, not a bool, so the native side decides which nonzero values
-        /// it accepts.
-        /// </summary>
         [System.Runtime.InteropServices.DispId(7)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int GetAvailableNetworkName([System.Runtime.InteropServices.In] int AdapterInd, [System.Runtime.InteropServices.In] int NetworkInd, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string NetworkName, [System.Runtime.InteropServices.In] int MaxCount);
@@ -114,12 +112,12 @@ namespace WiFiManLib
         [System.Runtime.InteropServices.DispId(20)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int OpenProfilesUI([System.Runtime.InteropServices.In] int AdapterInd);
-        [System.Runtime.InteropServices.DispId(21)]
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        int EnableLog([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string FileName, [System.Runtime.InteropServices.In] int RemoveOld);
         /// <summary>
         /// RemoveOld is an integer flag, not a bool.
         /// </summary>
+        [System.Runtime.InteropServices.DispId(21)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int EnableLog([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string FileName, [System.Runtime.InteropServices.In] int RemoveOld);
         [System.Runtime.InteropServices.DispId(22)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int DisableLog();
@@ -141,39 +139,39 @@ namespace WiFiManLib
         [System.Runtime.InteropServices.DispId(28)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int GetWIFIManagerVersion();
+        /// <summary>
+        /// DHCPEnabled is a plain out int. It is assigned whenever the call returns, so read it
+        /// only after checking the status code.
+        /// </summary>
         [System.Runtime.InteropServices.DispId(29)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int GetAdapterIPInfo([System.Runtime.InteropServices.In] int AdapterInd, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string IP, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string Mask, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string Gateway, out int DHCPEnabled, [System.Runtime.InteropServices.In] int MaxCount);
         /// <summary>
-        /// DHCPEnabled is a plain out int. It is assigned whenever the call returns, so read it
-        /// only after checking the status code.
+        /// DHCPEnabled is passed as an int flag. How IP, Mask and Gateway are used when DHCP is
+        /// selected is decided on the native side.
         /// </summary>
         [System.Runtime.InteropServices.DispId(30)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int SetAdapterIPInfo([System.Runtime.InteropServices.In] int AdapterInd, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string IP, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string Mask, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string Gateway, [System.Runtime.InteropServices.In] int DHCPEnabled);
         /// <summary>
-        /// DHCPEnabled is passed as an int flag. How IP, Mask and Gateway are used when DHCP is
-        /// selected is decided on the native side.
+        /// The returned int is a profile handle used by the other TmpProfile members. It should be
+        /// released with FreeTmpProfile, because the managed side does not track it.
         /// </summary>
         [System.Runtime.InteropServices.DispId(31)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int CreateTmpProfile([System.Runtime.InteropServices.In] int Template);
         /// <summary>
-        /// The returned int is a profile handle used by the other TmpProfile members. It should be
-        /// released with FreeTmpProfile, because the managed side does not track it.
+        /// After this call the handle must not be passed to any other member.
         /// </summary>
         [System.Runtime.InteropServices.DispId(32)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int FreeTmpProfile([System.Runtime.InteropServices.In] int ProfileHandle);
         /// <summary>
-        /// After this call the handle must not be passed to any other member.
+        /// Produces a second, independent handle that also needs its own FreeTmpProfile call.
         /// </summary>
         [System.Runtime.InteropServices.DispId(33)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int CloneTmpProfile([System.Runtime.InteropServices.In] int ProfileHandle);
-        /// <summary>
-        /// Produces a second, independent handle that also needs its own FreeTmpProfile call.
-        /// </summary>
         [System.Runtime.InteropServices.DispId(34)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int LoadTmpProfile([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string FileName);
@@ -186,19 +184,19 @@ namespace WiFiManLib
         [System.Runtime.InteropServices.DispId(37)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int SetTmpProfileOption([System.Runtime.InteropServices.In] int ProfileHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string OptionName, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string Value);
-        [System.Runtime.InteropServices.DispId(38)]
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        int GetTmpProfileOption([System.Runtime.InteropServices.In] int ProfileHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string OptionName, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string Value, [System.Runtime.InteropServices.In] int MaxCount);
         /// <summary>
         /// OptionName and the returned Value are plain strings, so the option names and the value
         /// format are defined by the native side.
         /// </summary>
-        [System.Runtime.InteropServices.DispId(39)]
+        [System.Runtime.InteropServices.DispId(38)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        int SaveTmpProfile([System.Runtime.InteropServices.In] int ProfileHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string FileName);
+        int GetTmpProfileOption([System.Runtime.InteropServices.In] int ProfileHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string OptionName, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string Value, [System.Runtime.InteropServices.In] int MaxCount);
         /// <summary>
         /// Only the file name crosses the boundary. Writing the file happens in the native process.
         /// </summary>
+        [System.Runtime.InteropServices.DispId(39)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int SaveTmpProfile([System.Runtime.InteropServices.In] int ProfileHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string FileName);
         [System.Runtime.InteropServices.DispId(40)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int GetAdapterOption([System.Runtime.InteropServices.In] int AdapterInd, [System.Runtime.InteropServices.In] int OptionCode);
@@ -208,19 +206,19 @@ namespace WiFiManLib
         [System.Runtime.InteropServices.DispId(42)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int Ping([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string Host, [System.Runtime.InteropServices.In] int PingTimeout);
-        [System.Runtime.InteropServices.DispId(43)]
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        int GetAvailableNetworkMac([System.Runtime.InteropServices.In] int AdapterInd, [System.Runtime.InteropServices.In] int NetworkInd, out int d1, out int d2, out int d3, out int d4, out int d5, out int d6);
         /// <summary>
         /// The six out ints carry the six octets of a MAC address in order, d1 first. Each value is
         /// expected in 0–255 even though the type is int.
         /// </summary>
-        [System.Runtime.InteropServices.DispId(44)]
+        [System.Runtime.InteropServices.DispId(43)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        int GetCurrentNetworkMac([System.Runtime.InteropServices.In] int AdapterInd, out int d1, out int d2, out int d3, out int d4, out int d5, out int d6);
+        int GetAvailableNetworkMac([System.Runtime.InteropServices.In] int AdapterInd, [System.Runtime.InteropServices.In] int NetworkInd, out int d1, out int d2, out int d3, out int d4, out int d5, out int d6);
         /// <summary>
         /// Same six-octet layout as GetAvailableNetworkMac.
         /// </summary>
+        [System.Runtime.InteropServices.DispId(44)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int GetCurrentNetworkMac([System.Runtime.InteropServices.In] int AdapterInd, out int d1, out int d2, out int d3, out int d4, out int d5, out int d6);
         [System.Runtime.InteropServices.DispId(45)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int GetAvailableNetworkRSSI([System.Runtime.InteropServices.In] int AdapterInd, [System.Runtime.InteropServices.In] int NetworkInd);
@@ -233,12 +231,12 @@ namespace WiFiManLib
         [System.Runtime.InteropServices.DispId(48)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int DisableAdapterFirewall([System.Runtime.InteropServices.In] int AdapterInd);
-        [System.Runtime.InteropServices.DispId(49)]
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        int GetWindowsFirewallStatus(out int ExceptionsNotAllowed, out int NotificationsDisabled);
         /// <summary>
         /// Both flags are plain out ints, so no conversion to bool happens here.
         /// </summary>
+        [System.Runtime.InteropServices.DispId(49)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        int GetWindowsFirewallStatus(out int ExceptionsNotAllowed, out int NotificationsDisabled);
         [System.Runtime.InteropServices.DispId(50)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         int EnableWindowsFirewall([System.Runtime.InteropServices.In] int ExceptionsNotAllowed, [System.Runtime.InteropServices.In] int NotificationsDisabled);

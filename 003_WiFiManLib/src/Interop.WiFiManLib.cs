@@ -41,25 +41,25 @@ namespace WiFiManLib
         {
             // Need the event interface IID in order to hook a callback.
             global::System.Guid tmp_uuidEventInterface = new System.Guid(new byte[] {
-                (byte)112, 
-                (byte)13, 
-                (byte)59, 
-                (byte)102, 
+                112, 
+                13, 
+                59, 
+                102, 
 
-                (byte)62, 
-                (byte)151, 
-                (byte)250, 
-                (byte)72, 
+                62, 
+                151, 
+                250, 
+                72, 
 
-                (byte)186, 
-                (byte)176, 
-                (byte)134, 
-                (byte)146, 
+                186, 
+                176, 
+                134, 
+                146, 
 
-                (byte)95, 
-                (byte)206, 
-                (byte)221, 
-                (byte)87 });
+                95, 
+                206, 
+                221, 
+                87 });
 
             // Find the connection point for this event interface ...
             global::System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp_ConnectionPoint = null;
