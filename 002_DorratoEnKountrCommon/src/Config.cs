@@ -5,9 +5,6 @@ namespace Dorrato.EnKountr.Common
   /// </summary>
   public class Config
   {
-    /// <summary>
-    /// The constructor sets nothing, so ints start at 0 and strings at null.
-    /// </summary>
     public int update_interval;
     public int obsolete_interval;
     public string registration_url;
@@ -16,6 +13,9 @@ namespace Dorrato.EnKountr.Common
     public string upgrade_url;
     public string help_url;
 
+    /// <summary>
+    /// The constructor sets nothing, so ints start at 0 and strings at null.
+    /// </summary>
     public Config() { }
   }
 }

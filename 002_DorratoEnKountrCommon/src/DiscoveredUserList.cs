@@ -108,17 +108,14 @@ namespace Dorrato.EnKountr.Common
 
     public void DeleteByUserID(string user_id)
     {
-      DiscoveredUser u;
-
       // Removing inside foreach works only because the loop returns at once; continuing would
       // throw on the changed list. Only the first match is removed.
-      foreach (DiscoveredUser rec in user_list)
+      foreach (DiscoveredUser u in user_list)
       {
-        u = (DiscoveredUser)rec;
         if ((( u.user_id.facebook_id != string.Empty ) && ( u.user_id.facebook_id == user_id )) ||
             (( u.user_id.flickr_id != string.Empty ) && ( u.user_id.flickr_id == user_id )))
         {
-          user_list.Remove(rec);
+          user_list.Remove(u);
           return;
         }
       }
@@ -141,7 +138,7 @@ namespace Dorrato.EnKountr.Common
     public ArrayList DeleteStaleUsers()
     {
       ArrayList ret = new ArrayList();   /// List of user IDs to be deleted.
-      ArrayList removed_users = new ArrayList(); ; /// List to delete after iterating through @user_list.
+      ArrayList removed_users = new ArrayList(); /// List to delete after iterating through @user_list.
 
       // Matches are collected first and removed afterwards, because removing during foreach would
       // throw.

@@ -57,7 +57,7 @@ namespace Dorrato.EnKountr.Common
       // The canvas is always the full desired size; the scaled image is centred and the margins
       // are left unpainted.
       resized_image = new Bitmap(desired_size.Width, desired_size.Height);
-      g = Graphics.FromImage((Image)resized_image);
+      g = Graphics.FromImage(resized_image);
 
       // Draw and center the image
       g.DrawImage(orig_image,
