@@ -21,7 +21,7 @@ namespace Dorrato.EnKountr.WXP {
 
 		private delegate void ArrayListParameterDelegate(ArrayList list);
 		private delegate bool DiscoveredUserParameterDelegate(DiscoveredUser user, string init_message);
-		private delegate void StringParameterDelegate(ID user_id);
+		private delegate void IDParameterDelegate(ID user_id);
 
 		BluetoothRadio.Radio radio;
 		private bool discovering;
@@ -105,7 +105,7 @@ namespace Dorrato.EnKountr.WXP {
 		private void DeleteStaleUsers(ref DiscoveredUserList user_list) {
 			ArrayList obsolete_list = user_list.DeleteStaleUsers();
 			foreach (ID del_id in obsolete_list) {
-				this.BeginInvoke(new StringParameterDelegate(app_form.HandleDeleteUser), new Object[] {del_id});
+				this.BeginInvoke(new IDParameterDelegate(app_form.HandleDeleteUser), new Object[] {del_id});
 			}
 		}
 		private void DiscoverThread() {
@@ -131,8 +131,8 @@ namespace Dorrato.EnKountr.WXP {
 				}
 			}
 
-			// As in WiFi: Invoke blocks until BtExited has run on the UI thread, under the lock
-			// StopDiscover takes.
+			// Invoke blocks until BtExited has run on the UI thread, under the lock StopDiscover
+			// takes.
 			lock (stopLock) {
 				this.Invoke(new MethodInvoker(app_form.BtExited));
 			}

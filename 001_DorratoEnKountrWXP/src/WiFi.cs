@@ -20,13 +20,13 @@ namespace Dorrato.EnKountr.WXP {
 
 		private delegate void ArrayListParameterDelegate(ArrayList list);
 		private delegate bool DiscoveredUserParameterDelegate(DiscoveredUser user, string init_message);
-		private delegate void StringParameterDelegate(ID user_id);
+		private delegate void IDParameterDelegate(ID user_id);
 
 		/// <summary>
 		/// Return codes above this value are treated as errors by every wifi call in this class.
 		/// Values at or below it are counts, types or quality.
 		/// </summary>
-		private const int ERROR_OFFSET = unchecked((int) 0x70000000);
+		private const int ERROR_OFFSET = 0x70000000;
 
 		WiFiManLib.WiFiClass wf;
 		private bool discovering;
@@ -157,7 +157,7 @@ namespace Dorrato.EnKountr.WXP {
 		private void DeleteStaleUsers(ref DiscoveredUserList user_list) {
 			ArrayList obsolete_list = user_list.DeleteStaleUsers();
 			foreach (ID del_id in obsolete_list) {
-				this.BeginInvoke(new StringParameterDelegate(app_form.HandleDeleteUser), new Object[] {del_id});
+				this.BeginInvoke(new IDParameterDelegate(app_form.HandleDeleteUser), new Object[] {del_id});
 			}
 		}
 		private void DiscoverThread() {
@@ -222,8 +222,8 @@ namespace Dorrato.EnKountr.WXP {
 		}
 		private void ShowError(int err) {
 			StringBuilder dlgtext = new StringBuilder();
-			dlgtext.AppendFormat("Error #", err);
-			dlgtext.AppendFormat(((uint)err).ToString("X"));
+			dlgtext.Append("Error #");
+			dlgtext.Append(err.ToString("X"));
 			MessageBox.Show(dlgtext.ToString());
 		}
 	}
