@@ -52,8 +52,7 @@ namespace Dorrato.EnKountr.WXP {
             me.first_name = user.FirstName;
             me.last_name = user.LastName;
             if (user.PictureUrl != null) {
-              Bitmap image = Util.LoadPicture(user.PictureUrl);
-              me.user_photo = image;
+              me.user_photo = Util.LoadPicture(user.PictureUrl);
             } else {
               // Without a picture, the caller's default image is used.
               me.user_photo = defaultphoto;
@@ -100,8 +99,7 @@ namespace Dorrato.EnKountr.WXP {
         my_displayed_data.gender = user_data.Sex;
         my_displayed_data.DOB = user_data.Birthday;
         if (user_data.PictureUrl != null) {
-          Bitmap image = Util.LoadPicture(user_data.PictureUrl);
-          my_displayed_data.photo = image;
+          my_displayed_data.photo = Util.LoadPicture(user_data.PictureUrl);
         }
       } catch (Exception) {
         return null;

@@ -59,8 +59,7 @@ namespace Dorrato.EnKountr.WXP {
             me.last_name = person.UserName;
           }
           if (person.BuddyIconUrl != null) {
-            Bitmap image = Util.LoadPicture(person.BuddyIconUrl.ToString());
-            me.user_photo = image;
+            me.user_photo = Util.LoadPicture(person.BuddyIconUrl.ToString());
           } else {
             // Without a buddy icon, the caller's default image is used.
             me.user_photo = defaultphoto;
@@ -117,8 +116,7 @@ namespace Dorrato.EnKountr.WXP {
               me.last_name = person.UserName;
             }
             if (person.BuddyIconUrl != null) {
-              Bitmap image = Util.LoadPicture(person.BuddyIconUrl.ToString());
-              me.user_photo = image;
+              me.user_photo = Util.LoadPicture(person.BuddyIconUrl.ToString());
             } else {
               me.user_photo = defaultphoto;
             }
@@ -156,8 +154,7 @@ namespace Dorrato.EnKountr.WXP {
           my_displayed_data.name = user_data.UserName;
         }
         if (user_data.BuddyIconUrl != null) {
-          Bitmap image = Util.LoadPicture(user_data.BuddyIconUrl.ToString());
-          my_displayed_data.photo = image;
+          my_displayed_data.photo = Util.LoadPicture(user_data.BuddyIconUrl.ToString());
         }
       } catch (Exception) {
         return null;

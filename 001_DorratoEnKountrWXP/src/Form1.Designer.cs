@@ -35,7 +35,7 @@ namespace Dorrato.EnKountr.WXP
 			System.Windows.Forms.ColumnHeader signalHeader;
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
 			this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-			this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.startSearchingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.stopSearchingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
@@ -78,7 +78,7 @@ namespace Dorrato.EnKountr.WXP
 			this.userPictureBox = new System.Windows.Forms.PictureBox();
 			this.userInfoPanel = new System.Windows.Forms.Panel();
 			this.greetingTextBox = new System.Windows.Forms.TextBox();
-			this.userNamelLabel = new System.Windows.Forms.Label();
+			this.userNameLabel = new System.Windows.Forms.Label();
 			this.trayIcon = new System.Windows.Forms.NotifyIcon(this.components);
 			this.trayContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.restoreToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -143,7 +143,7 @@ namespace Dorrato.EnKountr.WXP
 			// menuStrip1
 			// 
 			this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.exitMenuItem,
+            this.fileToolStripMenuItem,
             this.settingsToolStripMenuItem,
             this.helpToolStripMenuItem});
 			this.menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -153,16 +153,16 @@ namespace Dorrato.EnKountr.WXP
 			this.menuStrip1.TabIndex = 5;
 			this.menuStrip1.Text = "menuStrip1";
 			// 
-			// exitMenuItem
+			// fileToolStripMenuItem
 			// 
-			this.exitMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.startSearchingToolStripMenuItem,
             this.stopSearchingToolStripMenuItem,
             this.toolStripSeparator2,
             this.exitToolStripMenuItem});
-			this.exitMenuItem.Name = "exitMenuItem";
-			this.exitMenuItem.Size = new System.Drawing.Size(35, 20);
-			this.exitMenuItem.Text = "File";
+			this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+			this.fileToolStripMenuItem.Size = new System.Drawing.Size(35, 20);
+			this.fileToolStripMenuItem.Text = "File";
 			// 
 			// startSearchingToolStripMenuItem
 			// 
@@ -466,7 +466,7 @@ namespace Dorrato.EnKountr.WXP
 			this.viewFlickrProfileToolStripMenuItem.Name = "viewFlickrProfileToolStripMenuItem";
 			this.viewFlickrProfileToolStripMenuItem.Size = new System.Drawing.Size(199, 22);
 			this.viewFlickrProfileToolStripMenuItem.Text = "View Flickr Profile";
-			this.viewFlickrProfileToolStripMenuItem.Click += new System.EventHandler(this.viewFlickrHomepageToolStripMenuItem_Click);
+			this.viewFlickrProfileToolStripMenuItem.Click += new System.EventHandler(this.viewFlickrProfileToolStripMenuItem_Click);
 			// 
 			// viewFlickrPhotosToolStripMenuItem
 			// 
@@ -503,7 +503,7 @@ namespace Dorrato.EnKountr.WXP
 			this.userInfoPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.userInfoPanel.Controls.Add(this.greetingTextBox);
-			this.userInfoPanel.Controls.Add(this.userNamelLabel);
+			this.userInfoPanel.Controls.Add(this.userNameLabel);
 			this.userInfoPanel.Controls.Add(this.userPictureBox);
 			this.userInfoPanel.Location = new System.Drawing.Point(0, 27);
 			this.userInfoPanel.Name = "userInfoPanel";
@@ -524,18 +524,18 @@ namespace Dorrato.EnKountr.WXP
 			this.greetingTextBox.Enter += new System.EventHandler(this.greetingTextBox_Enter);
 			this.greetingTextBox.Leave += new System.EventHandler(this.greetingTextBox_Leave);
 			// 
-			// userNamelLabel
+			// userNameLabel
 			// 
-			this.userNamelLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			this.userNameLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.userNamelLabel.AutoSize = true;
-			this.userNamelLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.userNamelLabel.Location = new System.Drawing.Point(64, 9);
-			this.userNamelLabel.Name = "userNamelLabel";
-			this.userNamelLabel.Size = new System.Drawing.Size(102, 16);
-			this.userNamelLabel.TabIndex = 1;
-			this.userNamelLabel.Text = "<User Name>";
+			this.userNameLabel.AutoSize = true;
+			this.userNameLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.userNameLabel.Location = new System.Drawing.Point(64, 9);
+			this.userNameLabel.Name = "userNameLabel";
+			this.userNameLabel.Size = new System.Drawing.Size(102, 16);
+			this.userNameLabel.TabIndex = 1;
+			this.userNameLabel.Text = "<User Name>";
 			// 
 			// trayIcon
 			// 
@@ -672,7 +672,7 @@ namespace Dorrato.EnKountr.WXP
 			this.toolStripMenuItem8.Name = "toolStripMenuItem8";
 			this.toolStripMenuItem8.Size = new System.Drawing.Size(159, 22);
 			this.toolStripMenuItem8.Text = "View Flickr Profile";
-			this.toolStripMenuItem8.Click += new System.EventHandler(this.viewFlickrHomepageToolStripMenuItem_Click);
+			this.toolStripMenuItem8.Click += new System.EventHandler(this.viewFlickrProfileToolStripMenuItem_Click);
 			// 
 			// toolStripMenuItem9
 			// 
@@ -815,8 +815,8 @@ namespace Dorrato.EnKountr.WXP
 			this.userListView.TabIndex = 5;
 			this.userListView.UseCompatibleStateImageBehavior = false;
 			this.userListView.View = System.Windows.Forms.View.Details;
-			this.userListView.MouseUp += new System.Windows.Forms.MouseEventHandler(this.listView1_MouseClick);
-			this.userListView.DoubleClick += new System.EventHandler(this.listView1_DoubleClick);
+			this.userListView.MouseUp += new System.Windows.Forms.MouseEventHandler(this.userListView_MouseUp);
+			this.userListView.DoubleClick += new System.EventHandler(this.userListView_DoubleClick);
 			// 
 			// btTabPage
 			// 

@@ -53,7 +53,7 @@ namespace Dorrato.EnKountr.WXP
 		Splash splash;
 
 		private MenuStrip menuStrip1;
-		private ToolStripMenuItem exitMenuItem;
+		private ToolStripMenuItem fileToolStripMenuItem;
 		private ToolStripMenuItem exitToolStripMenuItem;
 		private ToolStripMenuItem settingsToolStripMenuItem;
 		private ToolStripMenuItem viewToolStripMenuItem;
@@ -67,7 +67,7 @@ namespace Dorrato.EnKountr.WXP
 		private PictureBox userPictureBox;
 		private Panel userInfoPanel;
 		private TextBox greetingTextBox;
-		private Label userNamelLabel;
+		private Label userNameLabel;
 		private NotifyIcon trayIcon;
 		private ContextMenuStrip trayContextMenuStrip;
 		private ToolStripMenuItem restoreToolStripMenuItem;
@@ -542,9 +542,9 @@ namespace Dorrato.EnKountr.WXP
 			// The name is first plus last, trimmed, so an empty last name leaves no trailing
 			// space. With no first name, the label shows the last name alone.
 			if(user_info.first_name != String.Empty)
-				userNamelLabel.Text = (user_info.first_name + " " + user_info.last_name).Trim ();
+				userNameLabel.Text = (user_info.first_name + " " + user_info.last_name).Trim ();
 			else
-				userNamelLabel.Text = user_info.last_name;
+				userNameLabel.Text = user_info.last_name;
 
 			userPictureBox.Image = user_info.user_photo;
 
@@ -879,7 +879,7 @@ namespace Dorrato.EnKountr.WXP
 
 						this.BeginInvoke(msg, new object[]
 						                 {"System","User is offline", 
-							                 Color.Gray});
+							                 TextColor.system_color});
 
 					}
 
@@ -921,7 +921,7 @@ namespace Dorrato.EnKountr.WXP
 
 
 
-		private void listView1_MouseClick(object sender, MouseEventArgs e)
+		private void userListView_MouseUp(object sender, MouseEventArgs e)
 		{
 
 			if(e.Button == MouseButtons.Right && userListView.SelectedItems.Count > 0) {
@@ -953,7 +953,7 @@ namespace Dorrato.EnKountr.WXP
 			}
 		}
 
-		private void listView1_DoubleClick (object sender, EventArgs e)
+		private void userListView_DoubleClick (object sender, EventArgs e)
 		{
 			for(int i=0; i < userListView.SelectedItems.Count; i++) {
 
@@ -1277,7 +1277,7 @@ namespace Dorrato.EnKountr.WXP
 		{
 			if(chatRoomList.ContainsKey(chat_id)) {
 
-				ChatForm chat = chatRoomList[chat_id];
+				ChatForm chat;
 
 				lock (chatFormLock) {
 					chatRoomList.Remove(chat_id);
@@ -1386,8 +1386,8 @@ namespace Dorrato.EnKountr.WXP
 		private delegate void HandleIncomingMessageDelegate
 		    (string message);
 
-		private void viewFlickrHomepageToolStripMenuItem_Click (object sender,
-		                                                        EventArgs e)
+		private void viewFlickrProfileToolStripMenuItem_Click (object sender,
+		                                                       EventArgs e)
 		{
 			for(int i=0; i < userListView.SelectedItems.Count; i++) {
 
@@ -1548,9 +1548,7 @@ namespace Dorrato.EnKountr.WXP
 
 				item.SubItems.Add(wifi_info.hotspot_type);
 
-				string strength = wifi_info.signal_quality + "%";
-
-				item.SubItems.Add(strength);
+				item.SubItems.Add(wifi_info.signal_quality + "%");
 
 				wifiListView.Items.Add(item);
 			}

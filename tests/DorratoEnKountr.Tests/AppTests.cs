@@ -74,7 +74,7 @@ namespace Dorrato.EnKountr.Tests
 			Assert.False(app.form.Visible);
 			Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Splash && f.Visible);
 			AssertSearching(true);
-			Assert.Equal("Alice Archer", Item<Label>("userNamelLabel").Text);
+			Assert.Equal("Alice Archer", Item<Label>("userNameLabel").Text);
 			Assert.NotNull(Item<PictureBox>("userPictureBox").Image);
 			Assert.Equal("100001@localhost", Record("100001", "10000001@N01").chat_id);
 			Assert.NotNull(AppHarness.Get(app.Field("chat_conn"), "stream"));
@@ -192,7 +192,7 @@ namespace Dorrato.EnKountr.Tests
 			Assert.False(facebook.Checked);
 			Assert.Equal("10000001_n01@localhost", ((UserInfo)app.Call("GetMyInfo")).chat_id);
 			Assert.Equal("10000001_n01@localhost", Record("", "10000001@N01").chat_id);
-			Assert.Equal("Alice Archer", Item<Label>("userNamelLabel").Text);
+			Assert.Equal("Alice Archer", Item<Label>("userNameLabel").Text);
 
 			app.Answer(alice);
 			facebook.PerformClick();
