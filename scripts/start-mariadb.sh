@@ -13,7 +13,7 @@ fi
 mysqladmin ping --silent >/dev/null
 # MySql.Data fails on the collations without an id that SHOW COLLATION lists since MariaDB 10.10.
 mysql -e "SET GLOBAL old_mode = CONCAT_WS(',', IF(@@old_mode = '', NULL, @@old_mode), 'NO_NULL_COLLATION_IDS')"
-mysql < 001_DorratoEnKountrWXP/db/schema.sql
+mysql < DorratoEnKountrWXP/db/schema.sql
 mysql <<'SQL'
 CREATE USER IF NOT EXISTS 'datamatch'@'localhost' IDENTIFIED BY 'datamatch';
 CREATE USER IF NOT EXISTS 'datamatch'@'127.0.0.1' IDENTIFIED BY 'datamatch';

@@ -5,11 +5,11 @@ set -e
 cd "$(dirname "$0")/.."
 bash scripts/install.sh
 bash scripts/services.sh
-dotnet build 001_DorratoEnKountrWXP/DorratoEnKountrWXP.csproj -nologo -v q
+dotnet build DorratoEnKountrWXP/DorratoEnKountrWXP.csproj -nologo -v q
 dotnet build stubs/WiFiManLib/WiFiManLib.csproj -nologo -v q
-# The program runs from run/: its build, with the WiFi stand-in in place of 003's interop.
+# The program runs from run/: its build, with the WiFi stand-in in place of WiFiManLib's interop.
 mkdir -p run
-cp -r 001_DorratoEnKountrWXP/bin/Debug/net48/. run/
+cp -r DorratoEnKountrWXP/bin/Debug/net48/. run/
 cp stubs/WiFiManLib/bin/Debug/net48/Interop.WiFiManLib.dll run/
 export WIFIMAN_HOTSPOTS=${WIFIMAN_HOTSPOTS:-$PWD/stubs/hotspots.txt}
 export BLUETOOTH_DEVICES=${BLUETOOTH_DEVICES:-$PWD/stubs/bt_devices.txt}
